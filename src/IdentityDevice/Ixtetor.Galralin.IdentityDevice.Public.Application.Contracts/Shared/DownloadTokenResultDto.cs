@@ -1,0 +1,3 @@
+namespace Ixtetor.Galralin.IdentityDevice.Shared;
+
+public record DownloadTokenResultDto(string Token);
